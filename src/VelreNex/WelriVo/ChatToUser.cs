@@ -1,0 +1,78 @@
+using Wup.Jce;
+using QuaviNia;
+
+namespace VelreNex.WelriVo
+{
+///<remarks>
+///打开悬浮窗
+///</remarks> 
+public class ChatToUser : JceStruct
+{
+	///<remarks>
+	/// 用户id
+	///</remarks>
+	public long lUid
+		{get;set;}
+	///<remarks>
+	///[
+	///attrDefaultVal = ""
+	///]	用户昵称
+	///</remarks>
+	public string sNick {get;set;} = "";
+	///<remarks>
+	///[
+	///attrDefaultVal = ""
+	///]	用户头像
+	///</remarks>
+	public string sAvatar {get;set;} = "";
+	///<remarks>
+	///是否关注
+	///</remarks>
+	public bool bSubscribe
+		{get;set;}
+	///<remarks>
+	///[
+	///attrDefaultVal = "1"
+	///]	打开私聊窗口后，是否打开聊天窗口
+	///</remarks>
+	public bool bReOpenImWin {get;set;} = true;
+
+	///<remarks>
+	///[
+	///attrDefaultVal = ""
+	///]	交友订单Id
+	///</remarks>
+	public string sJiaoyouOrderId {get;set;} = "";
+	///<remarks>
+	///交友订单状态
+	///</remarks>
+	public int iJiaoyouOrderState
+		{get;set;}
+
+/// <summary>
+/// Tag order here has to match ReadFrom, which lists the same fields under tags 0 to 6.
+/// </summary>
+public override void WriteTo(JceOutputStream _os)
+{_os.Write((long) this.lUid, 0);
+	_os.Write((string) this.sNick, 1,false);
+	_os.Write((string) this.sAvatar, 2,false);
+	_os.Write((bool) this.bSubscribe, 3);
+	_os.Write((bool) this.bReOpenImWin, 4);
+	_os.Write((string) this.sJiaoyouOrderId, 5,false);
+	_os.Write((int) this.iJiaoyouOrderState, 6);
+}
+
+public override void ReadFrom(JceInputStream _is)
+{
+	this.lUid = (long) _is.Read(this.lUid, 0, false);
+	this.sNick = (string) _is.Read(this.sNick, 1, false);
+	this.sAvatar = (string) _is.Read(this.sAvatar, 2, false);
+	this.bSubscribe = (bool) _is.Read(this.bSubscribe, 3, false);
+	// bReOpenImWin defaults to true, so a message without tag 4 still reopens the window.
+	this.bReOpenImWin = (bool) _is.Read(this.bReOpenImWin, 4, false);
+	this.sJiaoyouOrderId = (string) _is.Read(this.sJiaoyouOrderId, 5, false);
+	// A missing tag 6 leaves iJiaoyouOrderState at 0.
+	this.iJiaoyouOrderState = (int) _is.Read(this.iJiaoyouOrderState, 6, false);
+}
+}
+}

@@ -1,0 +1,21 @@
+using Wup.Jce;
+namespace VelreNex.WelriVo
+{
+/// <summary>
+/// The message is one pid under tag 0.
+/// </summary>
+internal class ShowWeekStar : JceStruct
+{
+public long lPid { get; set; }
+
+	public override void WriteTo(JceOutputStream _os)
+	{
+		_os.Write((long) this.lPid, 0);
+	}
+
+	public override void ReadFrom(JceInputStream _is)
+	{
+		this.lPid = (long) _is.Read(this.lPid, 0, false);
+	}
+}
+}
