@@ -10,8 +10,6 @@ using Wup;
 using Wup.Jce;
 using System.Dynamic;
 using System.Linq;
-using System.Windows.Interop;
-using System.Windows;
 using ZENTERIX;
 using VelreNex.Mars;
 using QuaviNia.Utility;

@@ -31,9 +31,12 @@ namespace FXPipeWrapper.IO
                 //返回管道名称之后关闭管道
                 string sPipeName = GetNextPipeName(sPipe);
                 WriteString(sPipeName);
-                // The server waits for the client to read the name before closing, so the write is
-                // not lost.
-                m_PipeServer.WaitForPipeDrain();
+                // On Windows the server waits for the client to read the name before closing, so
+                // the write is not lost. Elsewhere the name is already in the socket at close.
+                if (OperatingSystem.IsWindows())
+                {
+                    m_PipeServer.WaitForPipeDrain();
+                }
                 m_PipeServer.Close();
                 return sPipeName;
             }

@@ -59,6 +59,8 @@ namespace QuaviNia.Utility
                 {
                     try
                     {
+                        // Old dated folders are pruned before the day's folder is made.
+                        g_instance.RunClearLogic();
                         // The folder is <AppLogPath><yyyy_MM_dd>\Anchor, with the date taken once
                         // here. A process running past midnight keeps writing to its start day's
                         // folder.

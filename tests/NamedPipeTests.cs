@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using FXPipeWrapper;
+using FXPipeWrapper.IO;
+using Xunit;
+
+namespace QuaviNia.Tests
+{
+    public class NamedPipeTests
+    {
+        public static string NewPipeName()
+        {
+            return "qvn" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void MessagePushedBeforeConnectingArrivesOnceConnected()
+        {
+            string sPipe = NewPipeName();
+            BlockingCollection<byte[]> vReceived = new BlockingCollection<byte[]>();
+            NamedPipeServer server = new NamedPipeServer(sPipe);
+            server.ServerMessage += (sender, e) => vReceived.Add(e.byteBuf);
+            server.Start();
+            NamedPipeClient client = new NamedPipeClient(sPipe);
+            byte[] vData = { 1, 2, 3 };
+            client.PushMessage(ref vData);
+            client.Start();
+            Assert.True(vReceived.TryTake(out byte[] vGot, 10000));
+            Assert.Equal(new byte[] { 1, 2, 3 }, vGot);
+        }
+
+        [Fact]
+        public void BroadcastReachesEveryClientAndAReplyOnlyItsSender()
+        {
+            string sPipe = NewPipeName();
+            NamedPipeServer server = new NamedPipeServer(sPipe);
+            SemaphoreSlim connected = new SemaphoreSlim(0);
+            server.ClientConnected += (sender, e) => connected.Release();
+            server.ServerMessage += (sender, e) =>
+            {
+                byte[] vReply = { 9 };
+                server.PushMessage(ref vReply, (DataServerStream)sender);
+            };
+            server.Start();
+            BlockingCollection<byte[]> vToA = new BlockingCollection<byte[]>();
+            BlockingCollection<byte[]> vToB = new BlockingCollection<byte[]>();
+            NamedPipeClient clientA = new NamedPipeClient(sPipe);
+            clientA.ClientMessage += (sender, e) => vToA.Add(e.byteBuf);
+            clientA.Start();
+            // One at a time: on Linux a client that connects during another's handshake is dropped.
+            Assert.True(connected.Wait(10000));
+            NamedPipeClient clientB = new NamedPipeClient(sPipe);
+            clientB.ClientMessage += (sender, e) => vToB.Add(e.byteBuf);
+            clientB.Start();
+            Assert.True(connected.Wait(10000));
+
+            byte[] vAll = { 5 };
+            server.PushMessage(ref vAll);
+            Assert.True(vToA.TryTake(out byte[] vGotA, 10000));
+            Assert.True(vToB.TryTake(out byte[] vGotB, 10000));
+            Assert.Equal(vAll, vGotA);
+            Assert.Equal(vAll, vGotB);
+
+            byte[] vAsk = { 7 };
+            clientA.PushMessage(ref vAsk);
+            Assert.True(vToA.TryTake(out byte[] vReplied, 10000));
+            Assert.Equal(new byte[] { 9 }, vReplied);
+            Assert.False(vToB.TryTake(out _, 500));
+        }
+
+        [Fact]
+        public void FrameLargerThanTheBufferEndsTheConnection()
+        {
+            string sPipe = NewPipeName();
+            NamedPipeServer server = new NamedPipeServer(sPipe);
+            ManualResetEventSlim disconnected = new ManualResetEventSlim();
+            server.ClientDisconnected += (sender, e) => disconnected.Set();
+            server.Start();
+            NamedPipeClient client = new NamedPipeClient(sPipe);
+            byte[] vHuge = new byte[900 * 1024];
+            client.PushMessage(ref vHuge);
+            client.Start();
+            Assert.True(disconnected.Wait(10000));
+        }
+    }
+}
