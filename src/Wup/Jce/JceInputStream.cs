@@ -103,19 +103,21 @@ namespace Wup.Jce
                     return m_vData.AsSpan(m_iPos - iCount, iCount).ToArray();
                 case JceStructType.LIST:
                     IList list = (IList)Activator.CreateInstance(t);
+                    Type tItem = t.GetGenericArguments()[0];
                     iCount = ReadCount();
                     for (int i = 0; i < iCount; i++)
                     {
-                        list.Add(ReadValue(t.GetGenericArguments()[0], null, 0, true));
+                        list.Add(ReadValue(tItem, null, 0, true));
                     }
                     return list;
                 case JceStructType.MAP:
                     IDictionary map = (IDictionary)Activator.CreateInstance(t);
+                    Type[] vEntryTypes = t.GetGenericArguments();
                     iCount = ReadCount();
                     for (int i = 0; i < iCount; i++)
                     {
-                        object oKey = ReadValue(t.GetGenericArguments()[0], null, 0, true);
-                        map[oKey] = ReadValue(t.GetGenericArguments()[1], null, 1, true);
+                        object oKey = ReadValue(vEntryTypes[0], null, 0, true);
+                        map[oKey] = ReadValue(vEntryTypes[1], null, 1, true);
                     }
                     return map;
                 case JceStructType.STRUCT_BEGIN:
