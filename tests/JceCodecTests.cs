@@ -13,6 +13,7 @@ using VelreNex.DraroRia.ToAnchor;
 using Wup;
 using Wup.Jce;
 using Xunit;
+using ZENTERIX;
 
 namespace QuaviNia.Tests
 {
@@ -102,6 +103,13 @@ namespace QuaviNia.Tests
             Assert.StartsWith("vStream: [", sText);
             Assert.Contains("\n        lUid: 5", sText);
             Assert.Contains("\n        sNick: nick", sText);
+
+            WSPushMessage_V2 push = new WSPushMessage_V2 { sGroupId = "grp", vMsgItem = new List<WSMsgItem> { new WSMsgItem { iUri = 300, sMsg = new List<byte> { 9 }, lMsgId = 7 } } };
+            sb.Clear();
+            push.Display(sb, 0);
+            sText = sb.ToString();
+            Assert.Contains("\n    0: {\n        iUri: 300\n", sText);
+            Assert.Contains("\n        lMsgId: 7\n    }", sText);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 using Wup.Jce;
 
 namespace ZENTERIX
@@ -26,6 +27,14 @@ namespace ZENTERIX
             iUri = _is.Read(iUri, 0, false);
             sMsg = (List<byte>)_is.Read(sMsg, 1, false);
             lMsgId = _is.Read(lMsgId, 2, false);
+        }
+
+        public override void Display(StringBuilder _os, int _level)
+        {
+            JceDisplayer jceDisplayer = new JceDisplayer(_os, _level);
+            jceDisplayer.Display(iUri, "iUri");
+            jceDisplayer.Display(sMsg, "sMsg");
+            jceDisplayer.Display(lMsgId, "lMsgId");
         }
     }
 }
