@@ -29,11 +29,20 @@ namespace QuaviNia.Tests
             }
             LogUtils.UsingLog();
             LogUtils.Log("LogTest", "hello log", 1);
+            for (int i = 0; i < 200; i++)
+            {
+                LogUtils.Log("LogTest", "line " + i + ";", 1);
+            }
 
             string sFile = string.Format("{0}{1}\\Anchor\\LogTest.log", sRoot, DateTime.Now.ToString("yyyy_MM_dd"));
-            for (int i = 0; i < 200 && !(File.Exists(sFile) && File.ReadAllText(sFile).Contains("hello log")); i++)
+            for (int i = 0; i < 200 && !(File.Exists(sFile) && File.ReadAllText(sFile).Contains("line 199;")); i++)
             {
                 Thread.Sleep(50);
+            }
+            Thread.Sleep(200);
+            for (int i = 0; i < 200; i++)
+            {
+                Assert.Contains("line " + i + ";", File.ReadAllText(sFile));
             }
             Assert.Contains("[Info]  QuaviNia.Tests.LogUtilsTests::LineLandsInTheModuleFileAndTheFiveNewestFoldersStay  hello log", File.ReadAllText(sFile));
             string[] vLeft = Directory.GetDirectories(sRoot).Select(Path.GetFileName).OrderBy(s => s).ToArray();

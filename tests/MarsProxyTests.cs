@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using FXPipeWrapper;
-using QuaviNia.Utility;
 using VelreNex.Mars;
 using VelreNex.NORRORIA;
 using Wup;
@@ -16,7 +15,8 @@ namespace QuaviNia.Tests
 {
     /// <summary>
     /// Plays the main app: owns the pipe server, then starts the helper as App.OnStartup does,
-    /// first with a bad argument and then with a good one. MarsProxy is one per process.
+    /// first with a bad argument and then with a good one. MarsProxy is one per process. Logging is
+    /// started by LogUtilsTests alone, since a second UsingLog would start a second writer.
     /// </summary>
     public class MainAppFixture
     {
@@ -44,7 +44,6 @@ namespace QuaviNia.Tests
             };
             m_server.Start();
 
-            LogUtils.UsingLog();
             MarsProxy.Instance.StartInit("not base64!");
             Thread.Sleep(500);
             m_iConnectionsAfterBadStart = m_iConnections;
@@ -146,6 +145,8 @@ namespace QuaviNia.Tests
             WSPushMessage push = m_app.WaitFor<WSPushMessage>(p => p.iUri == 7);
             Assert.Equal(new byte[] { 1, 2, 3 }, push.sMsg);
             Assert.Equal(1, push.lMsgId);
+            m_app.Send(new NetReq { iReqId = 12, iCmdId = 8, vData = new List<byte> { 4 } });
+            Assert.Equal(new byte[] { 4 }, m_app.WaitFor<WSPushMessage>(p => p.iUri == 8).sMsg);
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO.Pipes;
 using System.Threading;
+using System.Threading.Tasks;
 using FXPipeWrapper;
 using FXPipeWrapper.IO;
 using Xunit;
@@ -82,6 +84,48 @@ namespace QuaviNia.Tests
             client.PushMessage(ref vHuge);
             client.Start();
             Assert.True(disconnected.Wait(10000));
+        }
+
+        /// <summary>
+        /// Frames already read when the peer closes still reach a slow handler, on both ends, and
+        /// the server frees its data pipe name.
+        /// </summary>
+        [Fact]
+        public void FramesQueuedWhenThePeerClosesAreStillDelivered()
+        {
+            byte[] vFrames = { 5, 0, 0, 0, 1, 5, 0, 0, 0, 2, 5, 0, 0, 0, 3 };
+            string sPipe = NewPipeName();
+            BlockingCollection<byte[]> vToClient = new BlockingCollection<byte[]>();
+            DataClientStream client = new DataClientStream(sPipe);
+            client.EventMessage += (sender, e) => { Thread.Sleep(200); vToClient.Add(e.byteBuf); };
+            using (NamedPipeServerStream rawServer = new NamedPipeServerStream(sPipe, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
+            {
+                Task.Run(client.CreateAndConnect);
+                rawServer.WaitForConnection();
+                rawServer.Write(vFrames, 0, vFrames.Length);
+            }
+            for (byte i = 1; i <= 3; i++)
+            {
+                Assert.True(vToClient.TryTake(out byte[] vGot, 10000));
+                Assert.Equal(new byte[] { i }, vGot);
+            }
+
+            sPipe = NewPipeName();
+            BlockingCollection<byte[]> vToServer = new BlockingCollection<byte[]>();
+            DataServerStream server = new DataServerStream();
+            server.EventMessage += (sender, e) => { Thread.Sleep(200); vToServer.Add(e.byteBuf); };
+            Task.Run(() => server.CreateDataServerAndWait(sPipe));
+            using (NamedPipeClientStream rawClient = new NamedPipeClientStream(".", sPipe, PipeDirection.InOut))
+            {
+                rawClient.Connect(10000);
+                rawClient.Write(vFrames, 0, vFrames.Length);
+            }
+            for (byte i = 1; i <= 3; i++)
+            {
+                Assert.True(vToServer.TryTake(out byte[] vGot, 10000));
+                Assert.Equal(new byte[] { i }, vGot);
+            }
+            new NamedPipeServerStream(sPipe, PipeDirection.InOut, 1).Dispose();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace FXPipeWrapper
                 {
                     HandShackeClientWrapper handShack = new HandShackeClientWrapper();
                     // This returns an empty string if the handshake fails. The data pipe connect
-                    // below then fails, and the exception is swallowed.
+                    // below then fails and raises ClientDisconnected.
                     string pipeNextName = handShack.CreateClientAndConnect(m_pipeName);
                     //创建数据管道
                     DataClientStream clientStream = new DataClientStream(pipeNextName);
@@ -46,10 +46,6 @@ namespace FXPipeWrapper
                     // dispatch and send threads.
                     clientStream.CreateAndConnect();
                     m_clientStream = clientStream;
-                    // The flag is set before the cache is flushed, so a PushMessage racing in here
-                    // goes straight to the stream. It can then arrive ahead of older cached
-                    // messages.
-                    m_bPipeConnected = true;
                     lock (vMessageCache)
                     {
                         // The cache is never cleared after the flush, so the buffered copies stay
@@ -60,6 +56,9 @@ namespace FXPipeWrapper
                             byte[] sendBytes = bufBytse.byteBuf;
                             m_clientStream?.PushMessage(ref sendBytes);
                         }
+                        // The flag is set after the flush and under the lock, so a PushMessage
+                        // racing in here waits and is sent after the older cached messages.
+                        m_bPipeConnected = true;
                     }
                 }
                 catch { }

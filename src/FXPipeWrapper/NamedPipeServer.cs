@@ -58,6 +58,10 @@ namespace FXPipeWrapper
 
         private void Connection_EventDisconnected(object sender, EventArgs e)
         {
+            lock (m_vConnections)
+            {
+                m_vConnections.Remove((DataServerStream)sender);
+            }
             ClientDisconnected?.Invoke(sender, e);
         }
 
@@ -80,8 +84,8 @@ namespace FXPipeWrapper
         //广播消息
         public void PushMessage(ref byte[] bytes)
         {
-            // Broadcast to every connected stream. Disconnected streams are never removed from the
-            // list, so they are checked and skipped on every call.
+            // Broadcast to every connected stream. Disconnected streams are removed from the list
+            // when they disconnect.
             try
             {
                 lock (m_vConnections)

@@ -101,16 +101,17 @@ namespace QuaviNia
                     if (primary.sSecPck == typeof(NetReq).ToString())
                     {
                         NetReq netReq = WupHelper.ByteToResp<NetReq>(primary.vData.ToArray());
-                        lock (m_mapReqs)
-                        {
-                            // iReqId must be unique among pending requests. Add throws on a
-                            // repeat, and the catch then drops the request unsent.
-                            m_mapReqs.Add(netReq.iReqId, netReq);
-                        }
-                        // Only kCmdServerReq goes through ReqSend with its request id. Every other
-                        // command goes through ReqJceSend without one.
+                        // Only kCmdServerReq goes through ReqSend with its request id, and only it
+                        // waits in m_mapReqs for a reply. Every other command goes through
+                        // ReqJceSend without one.
                         if (netReq.iCmdId == (int)MarsCmdType.kCmdServerReq)
                         {
+                            lock (m_mapReqs)
+                            {
+                                // iReqId must be unique among pending requests. Add throws on a
+                                // repeat, and the catch then drops the request unsent.
+                                m_mapReqs.Add(netReq.iReqId, netReq);
+                            }
                             string sData = Convert.ToBase64String(netReq.vData.ToArray());
                             m_signalImpl.ReqSend(sData, netReq.iReqId, netReq.iCmdId);
                         }

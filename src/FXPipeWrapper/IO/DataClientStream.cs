@@ -22,6 +22,7 @@ namespace FXPipeWrapper.IO
         private bool m_bPipeRunning = true; //管道运行
         private bool m_bPipeConnected = false;
         private string m_pipeName = "";
+        private string m_sServerName = ".";
         //接收缓冲区
         private BlockingCollection<DataArgs> m_recvDataArgs = new BlockingCollection<DataArgs>();
         //发送缓冲送 
@@ -34,14 +35,14 @@ namespace FXPipeWrapper.IO
         public DataClientStream(string nextName, string serverName = ".")
         {
             m_pipeName = nextName;
+            m_sServerName = serverName;
         }
         //创建请求数据管道
         public void CreateAndConnect()
         {
             try
             {
-                // The server name is always "."; the constructor's serverName is ignored.
-                m_clientStream = new NamedPipeClientStream(".", m_pipeName, PipeDirection.InOut, PipeOptions.WriteThrough | PipeOptions.Asynchronous);
+                m_clientStream = new NamedPipeClientStream(m_sServerName, m_pipeName, PipeDirection.InOut, PipeOptions.WriteThrough | PipeOptions.Asynchronous);
                 m_clientStream.Connect();
                 m_bPipeConnected = true;
                 // This is raised on the connecting thread before the worker threads start.
@@ -51,7 +52,13 @@ namespace FXPipeWrapper.IO
                 RunRecvLogic();
                 RunSendLogic();
             }
-            catch { }
+            catch
+            {
+                // A failed connect, an empty pipe name from a failed handshake included, is
+                // reported as a disconnect.
+                m_clientStream?.Dispose();
+                EventDisconnected?.Invoke(this, null);
+            }
         }
         //运行发送数据逻辑
         private void RunSendLogic()
@@ -96,13 +103,13 @@ namespace FXPipeWrapper.IO
             {
                 try
                 {
-                    while (m_bPipeRunning)
+                    while (!m_recvDataArgs.IsCompleted)
                     {
                         try
                         {
-                            // This blocks without a timeout. Nothing here queues a null to wake
-                            // this thread, so after a disconnect it leaves only when the reader
-                            // disposes the queue and TryTake throws.
+                            // This blocks without a timeout. After a disconnect the reader
+                            // completes the queue, so frames already read are still raised and
+                            // TryTake then returns false.
                             if (m_recvDataArgs.TryTake(out DataArgs data, -1))
                             {
                                 if (data != null)
@@ -183,8 +190,8 @@ namespace FXPipeWrapper.IO
                     m_bPipeRunning = false;
                     // The null wakes the send thread blocked in TryTake.
                     m_sendDataArgs.Add(null);
-                    m_recvDataArgs.Dispose();
-                    m_recvDataArgs = null;
+                    m_recvDataArgs.CompleteAdding();
+                    m_clientStream.Dispose();
                 }
                 catch { }
             })

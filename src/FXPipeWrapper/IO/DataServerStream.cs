@@ -48,18 +48,22 @@ namespace FXPipeWrapper.IO
                 RunRecvLogic();
                 RunSendLogic();
             }
-            catch { }
+            catch
+            {
+                m_serverStream?.Dispose();
+            }
         }
         //运行数据接收逻辑
         private void RunRecvLogic()
         {
             new Thread(() =>
             {
-                while (m_bPipeRunning)
+                while (!m_recvDataArgs.IsCompleted)
                 {
                     try
                     {
-                        // The null queued on disconnect wakes this thread so the loop can end.
+                        // The reader completes the queue on disconnect, so frames already read
+                        // are still raised and the loop then ends.
                         if (m_recvDataArgs.TryTake(out DataArgs data, -1) && data !=null)
                         {
                             EventMessage?.Invoke(this, data);
@@ -129,10 +133,11 @@ namespace FXPipeWrapper.IO
                         catch { }
                     }
                     m_bPipeRunning = false;
-                    // Nulls are queued to wake both blocked consumers after m_bPipeRunning is
-                    // cleared. The queues are not disposed here.
+                    // A null wakes the blocked sender, and completing the receive queue lets the
+                    // dispatcher drain it and end. The pipe is closed, so its name can be reused.
                     m_sendDataArgs.Add(null);
-                    m_recvDataArgs.Add(null);
+                    m_recvDataArgs.CompleteAdding();
+                    m_serverStream.Dispose();
                 }
                 catch { }
             })

@@ -40,7 +40,10 @@ namespace FXPipeWrapper.IO
                 m_PipeServer.Close();
                 return sPipeName;
             }
-            catch { }
+            catch
+            {
+                m_PipeServer?.Close();
+            }
             return "";
         }
         //获取下一个新的管道名称

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace QuaviNia.Utility
 {
@@ -31,9 +32,10 @@ namespace QuaviNia.Utility
         }
 
         /// <summary>
-        /// Fire-and-forget: the caller never waits, and append errors are swallowed.
+        /// Append errors are swallowed. The caller waits on the task, so appends to one file do
+        /// not overlap.
         /// </summary>
-        public async void LogAsync(string sLog)
+        public async Task LogAsync(string sLog)
         {
             try
             {

@@ -178,7 +178,7 @@ namespace QuaviNia.Utility
                                 m_vLogMap[item.sModel] = fileLog;
                             }
                         }
-                        fileLog?.LogAsync(item.sLog);
+                        fileLog?.LogAsync(item.sLog).Wait();
                         Thread.Sleep(1);
                     }
                     catch
