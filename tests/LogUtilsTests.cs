@@ -40,11 +40,12 @@ namespace QuaviNia.Tests
                 Thread.Sleep(50);
             }
             Thread.Sleep(200);
+            string sText = File.ReadAllText(sFile);
             for (int i = 0; i < 200; i++)
             {
-                Assert.Contains("line " + i + ";", File.ReadAllText(sFile));
+                Assert.Contains("line " + i + ";", sText);
             }
-            Assert.Contains("[Info]  QuaviNia.Tests.LogUtilsTests::LineLandsInTheModuleFileAndTheFiveNewestFoldersStay  hello log", File.ReadAllText(sFile));
+            Assert.Contains("[Info]  QuaviNia.Tests.LogUtilsTests::LineLandsInTheModuleFileAndTheFiveNewestFoldersStay  hello log", sText);
             string[] vLeft = Directory.GetDirectories(sRoot).Select(Path.GetFileName).OrderBy(s => s).ToArray();
             Assert.Equal(new[] { "2001_01_04", "2001_01_05", "2001_01_06", "2001_01_07", "2001_01_08" }, vLeft);
         }
