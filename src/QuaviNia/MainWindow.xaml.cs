@@ -35,7 +35,7 @@ namespace QuaviNia
                 helper.EnsureHandle();
                 // Index -20 is GWL_EXSTYLE. Setting bit 0x80 (WS_EX_TOOLWINDOW) keeps the window
                 // off the taskbar and out of Alt+Tab.
-                long style = (long)(uint)GetWindowLong(helper.Handle, -20);
+                long style = (uint)GetWindowLong(helper.Handle, -20);
                 style |= 0x00000080L;
                 SetWindowLong(helper.Handle, -20, (IntPtr)style);
             }

@@ -81,7 +81,7 @@ namespace FXPipeWrapper.IO
                                     byte[] sendData = new byte[data.byteBuf.Length + sizeof(Int32)];
                                     // The prefix counts itself. A 6-byte payload gets the prefix
                                     // 10, little-endian on the usual platforms.
-                                    Array.Copy(BitConverter.GetBytes((Int32)(data.byteBuf.Length + sizeof(Int32))), 0, sendData, 0, sizeof(Int32));
+                                    Array.Copy(BitConverter.GetBytes(data.byteBuf.Length + sizeof(Int32)), 0, sendData, 0, sizeof(Int32));
                                     Array.Copy(data.byteBuf, 0, sendData, sizeof(Int32), data.byteBuf.Length);
                                     m_clientStream?.Write(sendData, 0, sendData.Length);
                                 }

@@ -159,7 +159,7 @@ namespace FXPipeWrapper.IO
                                 byte[] sendData = new byte[data.byteBuf.Length + sizeof(Int32)];
                                 // The prefix is the total frame size, so a 6-byte payload is sent
                                 // as 10 bytes starting with 10.
-                                Array.Copy(BitConverter.GetBytes((Int32)(data.byteBuf.Length + sizeof(Int32))), 0, sendData, 0, sizeof(Int32));
+                                Array.Copy(BitConverter.GetBytes(data.byteBuf.Length + sizeof(Int32)), 0, sendData, 0, sizeof(Int32));
                                 Array.Copy(data.byteBuf, 0, sendData, sizeof(Int32), data.byteBuf.Length);
                                 m_serverStream?.Write(sendData, 0, sendData.Length);
                             }

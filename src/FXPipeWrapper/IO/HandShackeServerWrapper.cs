@@ -63,7 +63,7 @@ namespace FXPipeWrapper.IO
                 byte[] respBytes = new byte[bytesData.Length + sizeof(Int32)];
                 // The prefix includes its own 4 bytes, so a 6-byte name is sent with the prefix
                 // 10.
-                Array.Copy(BitConverter.GetBytes((Int32)(bytesData.Length + sizeof(Int32))), 0, respBytes, 0, sizeof(Int32));
+                Array.Copy(BitConverter.GetBytes(bytesData.Length + sizeof(Int32)), 0, respBytes, 0, sizeof(Int32));
                 Array.Copy(bytesData, 0, respBytes, sizeof(Int32), bytesData.Length);
                 m_PipeServer?.Write(respBytes, 0, respBytes.Length);
             }

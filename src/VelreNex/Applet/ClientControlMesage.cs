@@ -16,7 +16,7 @@ namespace VelreNex.Applet
         public override void ReadFrom(JceInputStream _is)
         {
             this.iMsgType = _is.Read(this.iMsgType, 0, false);
-            this.vData = (System.Collections.Generic.List<byte>)_is.Read((System.Collections.Generic.List<byte>)this.vData, 1, false);
+            this.vData = (System.Collections.Generic.List<byte>)_is.Read(this.vData, 1, false);
         }
 
         public override void WriteTo(JceOutputStream _os)
@@ -37,7 +37,7 @@ namespace VelreNex.Applet
         public override void ReadFrom(JceInputStream _is)
         {
             this.iUri = _is.Read(this.iUri, 0, false);
-            this.vData = (System.Collections.Generic.List<byte>)_is.Read((System.Collections.Generic.List<byte>)this.vData, 1, false);
+            this.vData = (System.Collections.Generic.List<byte>)_is.Read(this.vData, 1, false);
         }
 
         public override void WriteTo(JceOutputStream _os)

@@ -72,12 +72,12 @@ namespace VelreNex.Applet
 
         public override void WriteTo(JceOutputStream _os)
         {
-            _os.Write((object)this.vButtonList, 0);
+            _os.Write(this.vButtonList, 0);
         }
 
         public override void ReadFrom(JceInputStream _is)
         {
-            this.vButtonList = (System.Collections.Generic.List<AppletButtonItem>)_is.Read((System.Collections.Generic.List<AppletButtonItem>)this.vButtonList, 0, false);
+            this.vButtonList = (System.Collections.Generic.List<AppletButtonItem>)_is.Read(this.vButtonList, 0, false);
         }
     }
     /// <summary>
@@ -113,7 +113,7 @@ namespace VelreNex.Applet
         public override void ReadFrom(JceInputStream _is)
         {
             this.iMsgType = _is.Read(this.iMsgType, 0, false);
-            this.vData = (System.Collections.Generic.List<byte>)_is.Read((System.Collections.Generic.List<byte>)this.vData, 1, false);
+            this.vData = (System.Collections.Generic.List<byte>)_is.Read(this.vData, 1, false);
         }
 
         public override void WriteTo(JceOutputStream _os)
@@ -313,7 +313,7 @@ namespace VelreNex.Applet
         {
             this.sGuid = _is.Read(this.sGuid, 0, false);
             this.iMsgType = _is.Read(this.iMsgType, 1, false);
-            this.vData = (System.Collections.Generic.List<byte>)_is.Read((System.Collections.Generic.List<byte>)this.vData, 2, false);
+            this.vData = (System.Collections.Generic.List<byte>)_is.Read(this.vData, 2, false);
         }
 
         public override void WriteTo(JceOutputStream _os)

@@ -13,7 +13,7 @@ namespace VelreNex.AudioRoom
 
         public override void WriteTo(JceOutputStream outputStream)
         {
-            outputStream.Write((object)Object, 0);
+            outputStream.Write(Object, 0);
         }
 
         /// <summary>

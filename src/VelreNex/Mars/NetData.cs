@@ -14,7 +14,7 @@ namespace VelreNex.Mars
         public bool bConnected { get; set; }
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.bConnected = (bool)_is.Read(this.bConnected, 0, false);
+            this.bConnected = _is.Read(this.bConnected, 0, false);
         }
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
         {
@@ -32,8 +32,8 @@ namespace VelreNex.Mars
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            sGroup = (String)_is.Read(this.sGroup, 0, false);
-            bReg = (bool)_is.Read(this.bReg, 1, false);
+            sGroup = _is.Read(this.sGroup, 0, false);
+            bReg = _is.Read(this.bReg, 1, false);
         }
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
         {
@@ -53,8 +53,8 @@ namespace VelreNex.Mars
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            lPid = (long)_is.Read(this.lPid, 0, false);
-            bJoin = (bool)_is.Read(this.bJoin, 1, false);
+            lPid = _is.Read(this.lPid, 0, false);
+            bJoin = _is.Read(this.bJoin, 1, false);
         }
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
         {

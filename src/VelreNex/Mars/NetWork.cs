@@ -19,9 +19,9 @@ namespace VelreNex.Mars
         public List<System.Byte> vData { get; set; }
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iReqId = (int)_is.Read(this.iReqId, 0, false);
-            this.iReqMode = (int)_is.Read(this.iReqMode, 1, false);
-            this.iCmdId = (int)_is.Read(this.iCmdId, 2, false);
+            this.iReqId = _is.Read(this.iReqId, 0, false);
+            this.iReqMode = _is.Read(this.iReqMode, 1, false);
+            this.iCmdId = _is.Read(this.iCmdId, 2, false);
             // vData stays null if tag 3 is absent.
             this.vData = (List<System.Byte>)_is.Read(this.vData, 3, false);
         }
@@ -44,8 +44,8 @@ namespace VelreNex.Mars
         public List<System.Byte> vData { get; set; }
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iReqId = (int)_is.Read(this.iReqId, 0, false);
-            this.iSucceed = (int)_is.Read(this.iSucceed, 1, false);
+            this.iReqId = _is.Read(this.iReqId, 0, false);
+            this.iSucceed = _is.Read(this.iSucceed, 1, false);
             // vData stays null if tag 2 is absent.
             this.vData = (List<System.Byte>)_is.Read(this.vData, 2, false);
         }

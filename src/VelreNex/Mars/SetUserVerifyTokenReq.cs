@@ -14,9 +14,9 @@ namespace VelreNex.Mars
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            lUid = (long)_is.Read(this.lUid,0, false);
-            sToken = (string)_is.Read(this.sToken, 1, false);
-            iTokenType = (int)_is.Read(this.iTokenType, 2, false);
+            lUid = _is.Read(this.lUid, 0, false);
+            sToken = _is.Read(this.sToken, 1, false);
+            iTokenType = _is.Read(this.iTokenType, 2, false);
         }
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
         {

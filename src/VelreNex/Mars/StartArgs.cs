@@ -28,11 +28,11 @@ namespace VelreNex.Mars
         /// </summary>
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.sPipeName = (string)_is.Read(this.sPipeName, 0, false);
-            this.sUA = (string)_is.Read(this.sUA, 1, false);
-            this.sGuid = (string)_is.Read(this.sGuid, 2, false);
-            this.bDev = (bool)_is.Read(this.bDev, 3, false);
-            this.sLogPath = (string)_is.Read(this.sLogPath, 4, false);
+            this.sPipeName = _is.Read(this.sPipeName, 0, false);
+            this.sUA = _is.Read(this.sUA, 1, false);
+            this.sGuid = _is.Read(this.sGuid, 2, false);
+            this.bDev = _is.Read(this.bDev, 3, false);
+            this.sLogPath = _is.Read(this.sLogPath, 4, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)

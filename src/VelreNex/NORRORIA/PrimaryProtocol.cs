@@ -19,8 +19,8 @@ namespace VelreNex.NORRORIA
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iUrl = (int)_is.Read(this.iUrl, 0, false);
-            this.sSecPck = (string)_is.Read(this.sSecPck, 1, false);
+            this.iUrl = _is.Read(this.iUrl, 0, false);
+            this.sSecPck = _is.Read(this.sSecPck, 1, false);
             this.vData = (List<System.Byte>)_is.Read(this.vData, 2, false);
         }
 

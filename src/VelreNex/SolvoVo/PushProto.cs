@@ -12,7 +12,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.bShow = (bool)_is.Read(this.bShow, 0, false);
+            this.bShow = _is.Read(this.bShow, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -30,7 +30,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iCode = (int)_is.Read(this.iCode, 0, false);
+            this.iCode = _is.Read(this.iCode, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -48,7 +48,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.sSearchKey = (string)_is.Read(this.sSearchKey, 0, false);
+            this.sSearchKey = _is.Read(this.sSearchKey, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -66,7 +66,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.sProName = (string)_is.Read(this.sProName, 0, false);
+            this.sProName = _is.Read(this.sProName, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -114,7 +114,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iCode = (int)_is.Read(this.iCode, 0, false);
+            this.iCode = _is.Read(this.iCode, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -132,7 +132,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.Changed = (int)_is.Read(this.Changed, 0, false);
+            this.Changed = _is.Read(this.Changed, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -150,7 +150,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iFrom = (int)_is.Read(this.iFrom, 0, false);
+            this.iFrom = _is.Read(this.iFrom, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -168,7 +168,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.bShow = (bool)_is.Read(this.bShow, 0, false);
+            this.bShow = _is.Read(this.bShow, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -187,8 +187,8 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.bEnter = (bool)_is.Read(this.bEnter, 0, false);
-            this.iCode = (int)_is.Read(this.iCode, 1, false);
+            this.bEnter = _is.Read(this.bEnter, 0, false);
+            this.iCode = _is.Read(this.iCode, 1, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -207,7 +207,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iCode = (int)_is.Read(this.iCode, 0, false);
+            this.iCode = _is.Read(this.iCode, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -226,8 +226,8 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iGameId = (int)_is.Read(this.iGameId, 0, false);
-            this.sGameName = (string)_is.Read(this.sGameName, 1, false);
+            this.iGameId = _is.Read(this.iGameId, 0, false);
+            this.sGameName = _is.Read(this.sGameName, 1, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -250,11 +250,11 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.GameName = (string)_is.Read(this.GameName, 0, false);
-            this.GameID = (int)_is.Read(this.GameID, 1, false);
-            this.bStartHide = (bool)_is.Read(this.bStartHide, 2, false);
+            this.GameName = _is.Read(this.GameName, 0, false);
+            this.GameID = _is.Read(this.GameID, 1, false);
+            this.bStartHide = _is.Read(this.bStartHide, 2, false);
             // Tag 3 defaults to true, so a sender that omits it starts autoplay.
-            this.bStartAutoPlay = (bool)_is.Read(this.bStartAutoPlay, 3, false);
+            this.bStartAutoPlay = _is.Read(this.bStartAutoPlay, 3, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -275,7 +275,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.sClassName = (string)_is.Read(this.sClassName, 0, false);
+            this.sClassName = _is.Read(this.sClassName, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -298,11 +298,11 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.bEnter = (bool)_is.Read(this.bEnter, 0, false);
-            this.lPid = (long)_is.Read(this.lPid, 1, false);
-            this.iSourceType = (int)_is.Read(this.iSourceType, 2, false);
-            this.sPassword = (string)_is.Read(this.sPassword, 3, false);
-            this.openMini =(bool) _is.Read(this.openMini, 4, false);
+            this.bEnter = _is.Read(this.bEnter, 0, false);
+            this.lPid = _is.Read(this.lPid, 1, false);
+            this.iSourceType = _is.Read(this.iSourceType, 2, false);
+            this.sPassword = _is.Read(this.sPassword, 3, false);
+            this.openMini = _is.Read(this.openMini, 4, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -321,7 +321,7 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.code = (int)_is.Read(this.code, 0, false);
+            this.code = _is.Read(this.code, 0, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)
@@ -340,8 +340,8 @@ namespace VelreNex.SolvoVo
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iLastGameId = (int)_is.Read(this.iLastGameId, 0, false);
-            this.GameName = (string)_is.Read(this.GameName, 1, false);
+            this.iLastGameId = _is.Read(this.iLastGameId, 0, false);
+            this.GameName = _is.Read(this.GameName, 1, false);
         }
 
         public override void WriteTo(Wup.Jce.JceOutputStream _os)

@@ -13,12 +13,12 @@ namespace VelreNex.WelriVo
 		/// makes older peers read the wrong field.
 		/// </summary>
 		public override void WriteTo(JceOutputStream _os)
-		{_os.Write((long) this.lUid, 0);
-			_os.Write((string) this.sNick, 1,false);
-			_os.Write((string) this.sContent, 2,false);
-			_os.Write((int) this.iClickedX, 3);
-			_os.Write((int) this.iClickedY, 4);
-			_os.Write((bool) this.bIsTVBarrage, 5);
+		{_os.Write(this.lUid, 0);
+			_os.Write(this.sNick, 1,false);
+			_os.Write(this.sContent, 2,false);
+			_os.Write(this.iClickedX, 3);
+			_os.Write(this.iClickedY, 4);
+			_os.Write(this.bIsTVBarrage, 5);
 		}
 
 /// <summary>
@@ -28,12 +28,12 @@ namespace VelreNex.WelriVo
 public override void ReadFrom(JceInputStream _is)
 {
 	// The current value is passed in so the reader can fall back to it when the tag is absent.
-	this.lUid = (long) _is.Read(this.lUid, 0, false);
-	this.sNick = (string) _is.Read(this.sNick, 1, false);
-	this.sContent = (string) _is.Read(this.sContent, 2, false);
-	this.iClickedX = (int) _is.Read(this.iClickedX, 3, false);
-	this.iClickedY = (int) _is.Read(this.iClickedY, 4, false);
-	this.bIsTVBarrage = (bool) _is.Read(this.bIsTVBarrage, 5, false);
+	this.lUid = _is.Read(this.lUid, 0, false);
+	this.sNick = _is.Read(this.sNick, 1, false);
+	this.sContent = _is.Read(this.sContent, 2, false);
+	this.iClickedX = _is.Read(this.iClickedX, 3, false);
+	this.iClickedY = _is.Read(this.iClickedY, 4, false);
+	this.bIsTVBarrage = _is.Read(this.bIsTVBarrage, 5, false);
 }
 		public long lUid {get;set;} = 0;
 		///<remarks>

@@ -13,28 +13,28 @@ public class BeginLiving : JceStruct
 	/// must read it under the same tag.
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
-	{_os.Write((bool)this.bEnter, 0);
-		_os.Write((int)this.iLiving, 1);
-		_os.Write((long)this.lPid,2);
-		_os.Write((string)this.sPNick,3,false);
-		_os.Write((string)this.sAvatarUri,4,false);
-		_os.Write((int)this.iRoomId, 5);
-		_os.Write((long)this.lAttendeeCount, 6);
-		_os.Write((string)this.sLiveDesc, 7,false);
-		_os.Write((int)this.iSourceType, 8);
-		_os.Write((int)this.iGameId, 9);
+	{_os.Write(this.bEnter, 0);
+		_os.Write(this.iLiving, 1);
+		_os.Write(this.lPid,2);
+		_os.Write(this.sPNick,3,false);
+		_os.Write(this.sAvatarUri,4,false);
+		_os.Write(this.iRoomId, 5);
+		_os.Write(this.lAttendeeCount, 6);
+		_os.Write(this.sLiveDesc, 7,false);
+		_os.Write(this.iSourceType, 8);
+		_os.Write(this.iGameId, 9);
 		// The bytes property has no initializer, so it stays null unless it is set or read from
 		// the stream.
-		_os.Write((byte[])this.bytes, 10);
-		_os.Write((string)this.sGameName, 11,false);
-		_os.Write((long)this.lLiveId, 12);
-		_os.Write((int)this.iLastLiveTime, 13);
-		_os.Write((string)this.sPassword, 14,false);
-		_os.Write((bool)this.bHasHistoryVideo, 15);
-		_os.Write((bool)this.openMini, 16);
-		_os.Write((int)this.iFromType, 17);
-		_os.Write((string)this.audioRoomAppid, 18,false);
-		_os.Write((string)this.audioRoomRoomId, 19,false);
+		_os.Write(this.bytes, 10);
+		_os.Write(this.sGameName, 11,false);
+		_os.Write(this.lLiveId, 12);
+		_os.Write(this.iLastLiveTime, 13);
+		_os.Write(this.sPassword, 14,false);
+		_os.Write(this.bHasHistoryVideo, 15);
+		_os.Write(this.openMini, 16);
+		_os.Write(this.iFromType, 17);
+		_os.Write(this.audioRoomAppid, 18,false);
+		_os.Write(this.audioRoomRoomId, 19,false);
 	}
 	
 /// <summary>
@@ -43,29 +43,29 @@ public class BeginLiving : JceStruct
 /// </summary>
 public override void ReadFrom(JceInputStream _is)
 {
-	this.bEnter = (bool) _is.Read(this.bEnter, 0, false);
-	this.iLiving = (int) _is.Read(this.iLiving, 1, false);
-	this.lPid = (long) _is.Read(this.lPid, 2, false);
-	this.sPNick = (string) _is.Read(this.sPNick, 3, false);
-	this.sAvatarUri = (string) _is.Read(this.sAvatarUri, 4, false);
-	this.iRoomId = (int) _is.Read(this.iRoomId, 5, false);
-	this.lAttendeeCount = (long) _is.Read(this.lAttendeeCount, 6, false);
-	this.sLiveDesc = (string) _is.Read(this.sLiveDesc, 7, false);
-	this.iSourceType = (int) _is.Read(this.iSourceType, 8, false);
-	this.iGameId = (int) _is.Read(this.iGameId, 9, false);
+	this.bEnter = _is.Read(this.bEnter, 0, false);
+	this.iLiving = _is.Read(this.iLiving, 1, false);
+	this.lPid = _is.Read(this.lPid, 2, false);
+	this.sPNick = _is.Read(this.sPNick, 3, false);
+	this.sAvatarUri = _is.Read(this.sAvatarUri, 4, false);
+	this.iRoomId = _is.Read(this.iRoomId, 5, false);
+	this.lAttendeeCount = _is.Read(this.lAttendeeCount, 6, false);
+	this.sLiveDesc = _is.Read(this.sLiveDesc, 7, false);
+	this.iSourceType = _is.Read(this.iSourceType, 8, false);
+	this.iGameId = _is.Read(this.iGameId, 9, false);
 	// A message without tag 10 leaves bytes as it was, which is null on a fresh instance.
-	this.bytes = (byte[]) _is.Read(this.bytes, 10, false);
-	this.sGameName = (string) _is.Read(this.sGameName, 11, false);
-	this.lLiveId = (long)_is.Read(this.lLiveId, 12, false);
-	this.iLastLiveTime = (int)_is.Read(this.iLastLiveTime, 13, false);
-	this.sPassword = (string)_is.Read(this.sPassword, 14, false);
-	this.bHasHistoryVideo = (bool)_is.Read(this.bHasHistoryVideo, 15, false);
+	this.bytes = _is.Read(this.bytes, 10, false);
+	this.sGameName = _is.Read(this.sGameName, 11, false);
+	this.lLiveId = _is.Read(this.lLiveId, 12, false);
+	this.iLastLiveTime = _is.Read(this.iLastLiveTime, 13, false);
+	this.sPassword = _is.Read(this.sPassword, 14, false);
+	this.bHasHistoryVideo = _is.Read(this.bHasHistoryVideo, 15, false);
 	// The openMini tag 16 and the audio room tags 18 and 19 are read like the others, so an older
 	// sender that omits them leaves the defaults in place.
-	this.openMini = (bool)_is.Read(this.openMini, 16, false);
-	this.iFromType = (int)_is.Read(this.iFromType, 17, false);
-	this.audioRoomAppid = (string)_is.Read(this.audioRoomAppid, 18, false);
-	this.audioRoomRoomId = (string)_is.Read(this.audioRoomRoomId, 19, false);
+	this.openMini = _is.Read(this.openMini, 16, false);
+	this.iFromType = _is.Read(this.iFromType, 17, false);
+	this.audioRoomAppid = _is.Read(this.audioRoomAppid, 18, false);
+	this.audioRoomRoomId = _is.Read(this.audioRoomRoomId, 19, false);
 }
 
 	///<remarks>

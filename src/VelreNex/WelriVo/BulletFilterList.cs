@@ -14,7 +14,7 @@ public class BulletFilterList : JceStruct
 	/// property has no initializer.
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
-	{_os.Write((object)this.vBlockwordList, 0);
+	{_os.Write(this.vBlockwordList, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)

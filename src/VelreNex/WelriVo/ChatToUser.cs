@@ -53,26 +53,26 @@ public class ChatToUser : JceStruct
 /// Tag order here has to match ReadFrom, which lists the same fields under tags 0 to 6.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((long) this.lUid, 0);
-	_os.Write((string) this.sNick, 1,false);
-	_os.Write((string) this.sAvatar, 2,false);
-	_os.Write((bool) this.bSubscribe, 3);
-	_os.Write((bool) this.bReOpenImWin, 4);
-	_os.Write((string) this.sJiaoyouOrderId, 5,false);
-	_os.Write((int) this.iJiaoyouOrderState, 6);
+{_os.Write(this.lUid, 0);
+	_os.Write(this.sNick, 1,false);
+	_os.Write(this.sAvatar, 2,false);
+	_os.Write(this.bSubscribe, 3);
+	_os.Write(this.bReOpenImWin, 4);
+	_os.Write(this.sJiaoyouOrderId, 5,false);
+	_os.Write(this.iJiaoyouOrderState, 6);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
-	this.lUid = (long) _is.Read(this.lUid, 0, false);
-	this.sNick = (string) _is.Read(this.sNick, 1, false);
-	this.sAvatar = (string) _is.Read(this.sAvatar, 2, false);
-	this.bSubscribe = (bool) _is.Read(this.bSubscribe, 3, false);
+	this.lUid = _is.Read(this.lUid, 0, false);
+	this.sNick = _is.Read(this.sNick, 1, false);
+	this.sAvatar = _is.Read(this.sAvatar, 2, false);
+	this.bSubscribe = _is.Read(this.bSubscribe, 3, false);
 	// bReOpenImWin defaults to true, so a message without tag 4 still reopens the window.
-	this.bReOpenImWin = (bool) _is.Read(this.bReOpenImWin, 4, false);
-	this.sJiaoyouOrderId = (string) _is.Read(this.sJiaoyouOrderId, 5, false);
+	this.bReOpenImWin = _is.Read(this.bReOpenImWin, 4, false);
+	this.sJiaoyouOrderId = _is.Read(this.sJiaoyouOrderId, 5, false);
 	// A missing tag 6 leaves iJiaoyouOrderState at 0.
-	this.iJiaoyouOrderState = (int) _is.Read(this.iJiaoyouOrderState, 6, false);
+	this.iJiaoyouOrderState = _is.Read(this.iJiaoyouOrderState, 6, false);
 }
 }
 }

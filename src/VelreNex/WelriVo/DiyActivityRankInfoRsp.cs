@@ -13,13 +13,13 @@ public class DiyActivityRankData : JceStruct
 	/// iRankId is a long despite its i prefix, and it is written as a long under tag 0.
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
-	{_os.Write((long) this.iRankId, 0);
-		_os.Write((string) this.sEnterIcon, 1,false);
-		_os.Write((string) this.sEnterName, 2,false);
+	{_os.Write(this.iRankId, 0);
+		_os.Write(this.sEnterIcon, 1,false);
+		_os.Write(this.sEnterName, 2,false);
 		// iWeight orders entries, with larger values shown further left per the remark.
-		_os.Write((int) this.iWeight, 3);
-		_os.Write((int) this.iBtnClickJump, 4);
-		_os.Write((string) this.sJumpBrowserUrl, 5,false);
+		_os.Write(this.iWeight, 3);
+		_os.Write(this.iBtnClickJump, 4);
+		_os.Write(this.sJumpBrowserUrl, 5,false);
 	}
 
 	/// <summary>
@@ -27,12 +27,12 @@ public class DiyActivityRankData : JceStruct
 	/// </summary>
 	public override void ReadFrom(JceInputStream _is)
 	{
-		this.iRankId = (long) _is.Read(this.iRankId, 0, false);
-		this.sEnterIcon = (string) _is.Read(this.sEnterIcon, 1, false);
-		this.sEnterName = (string) _is.Read(this.sEnterName, 2, false);
-		this.iWeight = (int) _is.Read(this.iWeight, 3, false);
-		this.iBtnClickJump = (int) _is.Read(this.iBtnClickJump, 4, false);
-		this.sJumpBrowserUrl = (string) _is.Read(this.sJumpBrowserUrl, 5, false);
+		this.iRankId = _is.Read(this.iRankId, 0, false);
+		this.sEnterIcon = _is.Read(this.sEnterIcon, 1, false);
+		this.sEnterName = _is.Read(this.sEnterName, 2, false);
+		this.iWeight = _is.Read(this.iWeight, 3, false);
+		this.iBtnClickJump = _is.Read(this.iBtnClickJump, 4, false);
+		this.sJumpBrowserUrl = _is.Read(this.sJumpBrowserUrl, 5, false);
 	}
 	///<remarks>
 	///榜单ID
@@ -75,7 +75,7 @@ public class DiyActivityRankInfoRsp : JceStruct
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((object)this.vActivityRankList, 0);
+		_os.Write(this.vActivityRankList, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)

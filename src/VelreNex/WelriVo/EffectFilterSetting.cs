@@ -46,18 +46,18 @@ namespace VelreNex.WelriVo
 		/// Six flags go out under tags 0 to 5 in declaration order.
 		/// </summary>
 		public override void WriteTo(JceOutputStream _os)
-		{_os.Write((bool)this.FilterVideoEffect, 0); _os.Write((bool)this.FilterGift, 1); _os.Write((bool)this.FilterGiftEffect, 2); _os.Write((bool)this.FilterEnter, 3); _os.Write((bool)this.FilterVideoTV, 4); _os.Write((bool)this.FilterTV, 5);
+		{_os.Write(this.FilterVideoEffect, 0); _os.Write(this.FilterGift, 1); _os.Write(this.FilterGiftEffect, 2); _os.Write(this.FilterEnter, 3); _os.Write(this.FilterVideoTV, 4); _os.Write(this.FilterTV, 5);
 		}
 
 		public override void ReadFrom(JceInputStream _is)
 		{
 			// Absent tags keep the defaults, so most filters stay on.
-			this.FilterVideoEffect = (bool)_is.Read(this.FilterVideoEffect, 0, false);
-			this.FilterGift = (bool)_is.Read(this.FilterGift, 1, false);
-			this.FilterGiftEffect = (bool)_is.Read(this.FilterGiftEffect, 2, false);
-			this.FilterEnter = (bool)_is.Read(this.FilterEnter, 3, false);
-			this.FilterVideoTV = (bool)_is.Read(this.FilterVideoTV, 4, false);
-			this.FilterTV = (bool)_is.Read(this.FilterTV, 5, false);
+			this.FilterVideoEffect = _is.Read(this.FilterVideoEffect, 0, false);
+			this.FilterGift = _is.Read(this.FilterGift, 1, false);
+			this.FilterGiftEffect = _is.Read(this.FilterGiftEffect, 2, false);
+			this.FilterEnter = _is.Read(this.FilterEnter, 3, false);
+			this.FilterVideoTV = _is.Read(this.FilterVideoTV, 4, false);
+			this.FilterTV = _is.Read(this.FilterTV, 5, false);
 		}
 	}
 }

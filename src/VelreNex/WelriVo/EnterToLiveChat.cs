@@ -55,15 +55,15 @@ public class EnterToLiveChat : JceStruct
 /// 0.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((bool) this.bEnter, 0);
-	_os.Write((bool) this.bAnchor, 1);
-	_os.Write((long) this.lPid, 2);
-	_os.Write((int) this.iGameId, 3);
-	_os.Write((int) this.iSourceType, 4);
-	_os.Write((int) this.iLiving, 5);
+{_os.Write(this.bEnter, 0);
+	_os.Write(this.bAnchor, 1);
+	_os.Write(this.lPid, 2);
+	_os.Write(this.iGameId, 3);
+	_os.Write(this.iSourceType, 4);
+	_os.Write(this.iLiving, 5);
 	// sAvatarUri has no initializer and may be null when written.
-	_os.Write((string) this.sAvatarUri, 6,false);
-	_os.Write((long) this.lLiveId, 7);
+	_os.Write(this.sAvatarUri, 6,false);
+	_os.Write(this.lLiveId, 7);
 }
 
 /// <summary>
@@ -72,14 +72,14 @@ public override void WriteTo(JceOutputStream _os)
 /// </summary>
 public override void ReadFrom(JceInputStream _is)
 {
-	this.bEnter = (bool) _is.Read(this.bEnter, 0, false);
-	this.bAnchor = (bool) _is.Read(this.bAnchor, 1, false);
-	this.lPid = (long) _is.Read(this.lPid, 2, false);
-	this.iGameId = (int) _is.Read(this.iGameId, 3, false);
-	this.iSourceType = (int) _is.Read(this.iSourceType, 4, false);
-	this.iLiving = (int) _is.Read(this.iLiving, 5, false);
-	this.sAvatarUri = (string) _is.Read(this.sAvatarUri, 6, false);
-	this.lLiveId = (long) _is.Read(this.lLiveId, 7, false);
+	this.bEnter = _is.Read(this.bEnter, 0, false);
+	this.bAnchor = _is.Read(this.bAnchor, 1, false);
+	this.lPid = _is.Read(this.lPid, 2, false);
+	this.iGameId = _is.Read(this.iGameId, 3, false);
+	this.iSourceType = _is.Read(this.iSourceType, 4, false);
+	this.iLiving = _is.Read(this.iLiving, 5, false);
+	this.sAvatarUri = _is.Read(this.sAvatarUri, 6, false);
+	this.lLiveId = _is.Read(this.lLiveId, 7, false);
 }
 }
 }

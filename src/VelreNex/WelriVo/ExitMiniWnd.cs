@@ -13,13 +13,13 @@ public class ExitMiniWnd : JceStruct
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((int) this.iCode, 0);
+		_os.Write(this.iCode, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
 		// A missing tag gives 0, which the remark equates with a manual close.
-		this.iCode = (int) _is.Read(this.iCode, 0, false);
+		this.iCode = _is.Read(this.iCode, 0, false);
 	}
 	///<remarks>
 	/// 退出房间的原因： 0：手动关闭+鼠标关闭原因

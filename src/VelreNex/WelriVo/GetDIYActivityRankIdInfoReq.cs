@@ -39,21 +39,21 @@ internal class GetDIYActivityRankIdInfoReq : JceStruct
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
 {
-	_os.Write((long) this.lPid, 0);
-	_os.Write((long) this.lTid, 1);
-	_os.Write((long) this.lSid, 2);
-	_os.Write((long) this.lRoomId, 3);
-	_os.Write((int) this.iGameId, 4);
+	_os.Write(this.lPid, 0);
+	_os.Write(this.lTid, 1);
+	_os.Write(this.lSid, 2);
+	_os.Write(this.lRoomId, 3);
+	_os.Write(this.iGameId, 4);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// Missing tags leave the ids at 0.
-	this.lPid = (long) _is.Read(this.lPid, 0, false);
-	this.lTid = (long) _is.Read(this.lTid, 1, false);
-	this.lSid = (long) _is.Read(this.lSid, 2, false);
-	this.lRoomId = (long) _is.Read(this.lRoomId, 3, false);
-	this.iGameId = (int) _is.Read(this.iGameId, 4, false);
+	this.lPid = _is.Read(this.lPid, 0, false);
+	this.lTid = _is.Read(this.lTid, 1, false);
+	this.lSid = _is.Read(this.lSid, 2, false);
+	this.lRoomId = _is.Read(this.lRoomId, 3, false);
+	this.iGameId = _is.Read(this.iGameId, 4, false);
 }
 }
 }

@@ -217,17 +217,17 @@ namespace VelreNex.WelriVo
         public override void ReadFrom(JceInputStream _is)
         {
             this.vProps = (System.Collections.Generic.Dictionary<int, PropItem>)_is.Read(this.vProps, 0, false);
-            this.vPropsDetails = (System.Collections.Generic.List<PropDetailsItem>)_is.Read((System.Collections.Generic.List<PropDetailsItem>)this.vPropsDetails, 1, false);
+            this.vPropsDetails = (System.Collections.Generic.List<PropDetailsItem>)_is.Read(this.vPropsDetails, 1, false);
         }
 
         /// <summary>
-        /// The map is written through the non-generic IDictionary overload and the list through the
-        /// object overload. The type used on write must stay paired with the cast used on read.
+        /// The map and the list are both written through the object overload, by their runtime type.
+        /// The type used on write must stay paired with the cast used on read.
         /// </summary>
         public override void WriteTo(JceOutputStream _os)
         {
-            _os.Write((System.Collections.IDictionary)this.vProps, 0);
-            _os.Write((object)this.vPropsDetails, 1);
+            _os.Write(this.vProps, 0);
+            _os.Write(this.vPropsDetails, 1);
         }
     }
     /// <summary>

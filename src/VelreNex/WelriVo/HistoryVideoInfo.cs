@@ -30,17 +30,17 @@ public class HistoryVideoInfo : JceStruct
 /// declaration order above.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((long) this.lUid, 0);
-	_os.Write((string) this.sVodUrl, 1,false);
-	_os.Write((int) this.iStartTime, 2);
+{_os.Write(this.lUid, 0);
+	_os.Write(this.sVodUrl, 1,false);
+	_os.Write(this.iStartTime, 2);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// Reads follow tag numbers, not property order.
-	this.lUid = (long) _is.Read(this.lUid, 0, false);
-	this.sVodUrl = (string) _is.Read(this.sVodUrl, 1, false);
-	this.iStartTime = (int) _is.Read(this.iStartTime, 2, false);
+	this.lUid = _is.Read(this.lUid, 0, false);
+	this.sVodUrl = _is.Read(this.sVodUrl, 1, false);
+	this.iStartTime = _is.Read(this.iStartTime, 2, false);
 }
 }
 }

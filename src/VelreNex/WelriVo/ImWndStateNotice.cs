@@ -13,13 +13,13 @@ public class ImWndStateNotice : JceStruct
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((bool) this.Visible, 0);
+		_os.Write(this.Visible, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
 		// A missing tag leaves Visible at its current value.
-		this.Visible = (bool) _is.Read(this.Visible, 0, false);
+		this.Visible = _is.Read(this.Visible, 0, false);
 	}
 	///<remarks>
 	/// true 可见 false 不可见

@@ -31,19 +31,19 @@ internal class InsufficientBalanceNotice : JceStruct
 public override void WriteTo(JceOutputStream _os)
 {
 	// The item count and price are sent as separate ints, so any total is left to the receiver.
-	_os.Write((int) this.itemType, 0);
-	_os.Write((int) this.itemCount, 1);
-	_os.Write((int) this.itemGoldBean, 2);
-	_os.Write((string) this.itemPicUrl, 3,false);
+	_os.Write(this.itemType, 0);
+	_os.Write(this.itemCount, 1);
+	_os.Write(this.itemGoldBean, 2);
+	_os.Write(this.itemPicUrl, 3,false);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
-	this.itemType = (int) _is.Read(this.itemType, 0, false);
-	this.itemCount = (int) _is.Read(this.itemCount, 1, false);
-	this.itemGoldBean = (int) _is.Read(this.itemGoldBean, 2, false);
+	this.itemType = _is.Read(this.itemType, 0, false);
+	this.itemCount = _is.Read(this.itemCount, 1, false);
+	this.itemGoldBean = _is.Read(this.itemGoldBean, 2, false);
 	// itemPicUrl starts as "" and stays so if tag 3 is absent.
-	this.itemPicUrl = (string) _is.Read(this.itemPicUrl, 3, false);
+	this.itemPicUrl = _is.Read(this.itemPicUrl, 3, false);
 }
 }
 }

@@ -17,15 +17,15 @@ public class JiaoYouSeatListChangeNotice : JceStruct
 public override void WriteTo(JceOutputStream _os)
 {
 	// vUserList has no initializer and is null until it is set or read.
-	_os.Write((object) this.vUserList, 0);
-	_os.Write((int) this.From, 1);
+	_os.Write(this.vUserList, 0);
+	_os.Write(this.From, 1);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// If tag 0 is absent, the list keeps its prior value, which is null on a new instance.
 	this.vUserList = (List<JiaoYouSendGiftUserInfo>)_is.Read<List<JiaoYouSendGiftUserInfo>>(this.vUserList, 0, false);
-	this.From = (int) _is.Read(this.From, 1, false);
+	this.From = _is.Read(this.From, 1, false);
 }
 }
 }

@@ -36,21 +36,21 @@ public class JiaoYouSendGiftUserInfo : JceStruct
 /// JiaoYouSeatListChangeNotice's list.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((bool) this.bIsPresenter, 0);
-	_os.Write((string) this.sSeatPos, 1,false);
-	_os.Write((long) this.lUserId, 2);
-	_os.Write((string) this.sAvatar, 3,false);
-	_os.Write((string) this.sNick, 4,false);
+{_os.Write(this.bIsPresenter, 0);
+	_os.Write(this.sSeatPos, 1,false);
+	_os.Write(this.lUserId, 2);
+	_os.Write(this.sAvatar, 3,false);
+	_os.Write(this.sNick, 4,false);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// String fields default to "" when their tags are absent.
-	this.bIsPresenter = (bool) _is.Read(this.bIsPresenter, 0, false);
-	this.sSeatPos = (string) _is.Read(this.sSeatPos, 1, false);
-	this.lUserId = (long) _is.Read(this.lUserId, 2, false);
-	this.sAvatar = (string) _is.Read(this.sAvatar, 3, false);
-	this.sNick = (string) _is.Read(this.sNick, 4, false);
+	this.bIsPresenter = _is.Read(this.bIsPresenter, 0, false);
+	this.sSeatPos = _is.Read(this.sSeatPos, 1, false);
+	this.lUserId = _is.Read(this.lUserId, 2, false);
+	this.sAvatar = _is.Read(this.sAvatar, 3, false);
+	this.sNick = _is.Read(this.sNick, 4, false);
 }
 }
 }

@@ -10,19 +10,19 @@ namespace VelreNex.WelriVo
 public class OpenExtraDiyButton : JceStruct
 {
 	public override void WriteTo(JceOutputStream _os)
-	{_os.Write((int) this.iDiyId, 0);
+	{_os.Write(this.iDiyId, 0);
 		// ToInt32 throws OverflowException in a 64-bit process when the handle does not fit in 32
 		// bits.
-		_os.Write((int) this.ownerWindow.ToInt32(), 1);
+		_os.Write(this.ownerWindow.ToInt32(), 1);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
-		this.iDiyId = (int) _is.Read(this.iDiyId, 0, false);
+		this.iDiyId = _is.Read(this.iDiyId, 0, false);
 		int tempOwnerWindow = 0;
 		// Tag 1 is read as required, unlike the other fields, so the read fails when the handle is
 		// absent.
-		this.ownerWindow = new IntPtr((int) _is.Read(tempOwnerWindow, 1, true));
+		this.ownerWindow = new IntPtr(_is.Read(tempOwnerWindow, 1, true));
 	}
 
 	public int iDiyId

@@ -12,7 +12,7 @@ public class PetResPackage : JceStruct
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
 {
-	_os.Write((IDictionary) this.dictPetIdMd5Map, 0);
+	_os.Write(this.dictPetIdMd5Map, 0);
 }
 
 public override void ReadFrom(JceInputStream _is)

@@ -13,14 +13,14 @@ internal class PlayMatchVod : JceStruct
 /// Tags are 0 for sTitle and 1 for sUrl.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((string) this.sTitle, 0,false);
-	_os.Write((string) this.sUrl, 1,false);
+{_os.Write(this.sTitle, 0,false);
+	_os.Write(this.sUrl, 1,false);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
-	this.sTitle = (string) _is.Read(this.sTitle, 0, false);
-	this.sUrl = (string) _is.Read(this.sUrl, 1, false);
+	this.sTitle = _is.Read(this.sTitle, 0, false);
+	this.sUrl = _is.Read(this.sUrl, 1, false);
 }
 }
 }

@@ -12,16 +12,16 @@ public class PropExternalResInfoNotice : JceStruct
 /// ReadFrom.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((IDictionary) this.dicBigGiftPropPackageMd5, 0);
-	_os.Write((IDictionary) this.dicGodBigGiftPropPackageMd5, 1);
-	_os.Write((IDictionary) this.dicPropWorldBannerPackageMd5, 2);
-	_os.Write((IDictionary) this.dicGodPropWorldBannerPackageMd5, 3);
-	_os.Write((IDictionary) this.dicPropTreasureBoxPackageMd5, 4);
+{_os.Write(this.dicBigGiftPropPackageMd5, 0);
+	_os.Write(this.dicGodBigGiftPropPackageMd5, 1);
+	_os.Write(this.dicPropWorldBannerPackageMd5, 2);
+	_os.Write(this.dicGodPropWorldBannerPackageMd5, 3);
+	_os.Write(this.dicPropTreasureBoxPackageMd5, 4);
 	// Tags 5 and 7 carry int-to-int maps and the rest carry int-to-string maps, so swapping tags
 	// breaks the typed reads.
-	_os.Write((IDictionary) this.dictTreasureBoxPropertyLevel, 5);
-	_os.Write((IDictionary) this.dictPropertyBannerPatternText, 6);
-	_os.Write((IDictionary) this.dictUpdatePropertyIds, 7);
+	_os.Write(this.dictTreasureBoxPropertyLevel, 5);
+	_os.Write(this.dictPropertyBannerPatternText, 6);
+	_os.Write(this.dictUpdatePropertyIds, 7);
 }
 
 /// <summary>

@@ -13,13 +13,13 @@ public class PullJiaoYouSeatListNotice : JceStruct
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((int) this.From, 0);
+		_os.Write(this.From, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
 		// A missing tag gives 0, meaning the client.
-		this.From = (int) _is.Read(this.From, 0, false);
+		this.From = _is.Read(this.From, 0, false);
 	}
 public int From { get; set; }
 }

@@ -19,13 +19,13 @@ public class RedTipUpdateNotice : JceStruct
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
 {
-	_os.Write((bool) this.bHasUpdate, 0);
+	_os.Write(this.bHasUpdate, 0);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// An absent tag leaves bHasUpdate at false on a new instance.
-	this.bHasUpdate = (bool) _is.Read(this.bHasUpdate, 0, false);
+	this.bHasUpdate = _is.Read(this.bHasUpdate, 0, false);
 }
 }
 }

@@ -12,15 +12,15 @@ public class RegLivingGroup : JceStruct
 	/// Tag 0 is the register flag and tag 1 the id. The misspelled name bRegster stays as it is.
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
-	{_os.Write((bool)this.bRegster, 0);
-		_os.Write((long)this.lPid,1);
+	{_os.Write(this.bRegster, 0);
+		_os.Write(this.lPid,1);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
-		this.bRegster = (bool) _is.Read(this.bRegster, 0, false);
+		this.bRegster = _is.Read(this.bRegster, 0, false);
 		// lPid is read after the flag, in matching tag order.
-		this.lPid = (long) _is.Read(this.lPid, 1, false);
+		this.lPid = _is.Read(this.lPid, 1, false);
 	}
 	///<remarks>
 	///是否注册

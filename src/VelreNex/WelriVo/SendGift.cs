@@ -49,11 +49,11 @@ public class SendGift : JceStruct
 public override void WriteTo(JceOutputStream _os)
 {
 	// Keep these tags in step with ReadFrom. A receiver matches values by tag, not by position.
-	_os.Write((long) this.lPid, 0);
-	_os.Write((int) this.iPropsId, 1);
-	_os.Write((int) this.iCount, 2);
-	_os.Write((int) this.iPropsGreenBean, 3);
-	_os.Write((string) this.sIconUrl, 4,false);
+	_os.Write(this.lPid, 0);
+	_os.Write(this.iPropsId, 1);
+	_os.Write(this.iCount, 2);
+	_os.Write(this.iPropsGreenBean, 3);
+	_os.Write(this.sIconUrl, 4,false);
 	// The coordinates are written as doubles under tags 5 and 6.
 	_os.Write((double) this.dX, 5);
 	_os.Write((double) this.dY, 6);
@@ -61,11 +61,11 @@ public override void WriteTo(JceOutputStream _os)
 
 public override void ReadFrom(JceInputStream _is)
 {
-	this.lPid = (long) _is.Read(this.lPid, 0, false);
-	this.iPropsId = (int) _is.Read(this.iPropsId, 1, false);
-	this.iCount = (int) _is.Read(this.iCount, 2, false);
-	this.iPropsGreenBean = (int) _is.Read(this.iPropsGreenBean, 3, false);
-	this.sIconUrl = (string) _is.Read(this.sIconUrl, 4, false);
+	this.lPid = _is.Read(this.lPid, 0, false);
+	this.iPropsId = _is.Read(this.iPropsId, 1, false);
+	this.iCount = _is.Read(this.iCount, 2, false);
+	this.iPropsGreenBean = _is.Read(this.iPropsGreenBean, 3, false);
+	this.sIconUrl = _is.Read(this.sIconUrl, 4, false);
 	this.dX = (double) _is.Read(this.dX, 5, false);
 	this.dY = (double) _is.Read(this.dY, 6, false);
 }

@@ -34,16 +34,16 @@ namespace VelreNex.WelriVo
 		/// </summary>
 		public override void WriteTo(JceOutputStream _os)
 		{
-			_os.Write((int)this.iTipType, 0); _os.Write((long)this.lUid, 1); _os.Write((string)this.sNick, 2, false); _os.Write((string)this.sContent, 3, false);
+			_os.Write(this.iTipType, 0); _os.Write(this.lUid, 1); _os.Write(this.sNick, 2, false); _os.Write(this.sContent, 3, false);
 		}
 
 		public override void ReadFrom(JceInputStream _is)
 		{
 			// iTipType defaults to 1 when tag 0 is absent.
-			this.iTipType = (int)_is.Read(this.iTipType, 0, false);
-			this.lUid = (long)_is.Read(this.lUid, 1, false);
-			this.sNick = (string)_is.Read(this.sNick, 2, false);
-			this.sContent = (string)_is.Read(this.sContent, 3, false);
+			this.iTipType = _is.Read(this.iTipType, 0, false);
+			this.lUid = _is.Read(this.lUid, 1, false);
+			this.sNick = _is.Read(this.sNick, 2, false);
+			this.sContent = _is.Read(this.sContent, 3, false);
 		}
 
 	}

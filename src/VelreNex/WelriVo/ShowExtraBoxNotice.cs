@@ -21,13 +21,13 @@ namespace VelreNex.WelriVo
 		/// ExtraBoxType is written as a long under tag 1.
 		/// </summary>
 		public override void WriteTo(JceOutputStream _os)
-		{_os.Write((bool)ShouldShow, 0); _os.Write((long) ExtraBoxType, 1);
+		{_os.Write(ShouldShow, 0); _os.Write(ExtraBoxType, 1);
 		}
 
 		public override void ReadFrom(JceInputStream _is)
 		{
-			ShouldShow = (bool)_is.Read(ShouldShow, 0, false);
-			ExtraBoxType = (long) _is.Read(ExtraBoxType, 1, false);
+			ShouldShow = _is.Read(ShouldShow, 0, false);
+			ExtraBoxType = _is.Read(ExtraBoxType, 1, false);
 		}
 	}
 }

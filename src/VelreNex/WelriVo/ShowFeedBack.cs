@@ -14,16 +14,16 @@ public long lPid { get; set; }
 /// Keep these tags in step with ReadFrom.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((long) this.lPid, 0);
-	_os.Write((int) this.iGameId, 1);
-	_os.Write((int) this.iSourceType, 2);
+{_os.Write(this.lPid, 0);
+	_os.Write(this.iGameId, 1);
+	_os.Write(this.iSourceType, 2);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
-	this.lPid = (long) _is.Read(this.lPid, 0, false);
-	this.iGameId = (int) _is.Read(this.iGameId, 1, false);
-	this.iSourceType = (int) _is.Read(this.iSourceType, 2, false);
+	this.lPid = _is.Read(this.lPid, 0, false);
+	this.iGameId = _is.Read(this.iGameId, 1, false);
+	this.iSourceType = _is.Read(this.iSourceType, 2, false);
 }
 }
 }

@@ -62,16 +62,16 @@ namespace VelreNex.WelriVo
 		/// All four fields are written under tags 0 to 3 on one line.
 		/// </summary>
 		public override void WriteTo(JceOutputStream _os)
-		{_os.Write((int)this.iMode, 0); _os.Write((int)this.iType, 1); _os.Write((long)this.lPid, 2); _os.Write((int)this.iGameId, 3);
+		{_os.Write(this.iMode, 0); _os.Write(this.iType, 1); _os.Write(this.lPid, 2); _os.Write(this.iGameId, 3);
 		}
 
 		public override void ReadFrom(JceInputStream _is)
 		{
 			// Absent tags keep the defaults of iMode 1 and iType 3.
-			this.iMode = (int)_is.Read(this.iMode, 0, false);
-			this.iType = (int)_is.Read(this.iType, 1, false);
-			this.lPid = (long)_is.Read(this.lPid, 2, false);
-			this.iGameId = (int)_is.Read(this.iGameId, 3, false);
+			this.iMode = _is.Read(this.iMode, 0, false);
+			this.iType = _is.Read(this.iType, 1, false);
+			this.lPid = _is.Read(this.lPid, 2, false);
+			this.iGameId = _is.Read(this.iGameId, 3, false);
 		}
 	}
 }

@@ -20,12 +20,12 @@ internal class ShowVodList : JceStruct
 /// sTitle has no initializer and may be null when written.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((string) this.sTitle, 0,false); 
-	_os.Write((object) this.vUrls, 1);
+{_os.Write(this.sTitle, 0,false); 
+	_os.Write(this.vUrls, 1);
 }
 
 public override void ReadFrom(JceInputStream _is)
-{this.sTitle = (string) _is.Read(this.sTitle, 0, false);
+{this.sTitle = _is.Read(this.sTitle, 0, false);
 	// A missing tag 1 keeps the existing list.
 	this.vUrls = (List<string>)_is.Read<List<string>>(this.vUrls, 1, false);
 }

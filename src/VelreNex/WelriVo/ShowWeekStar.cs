@@ -10,12 +10,12 @@ public long lPid { get; set; }
 
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((long) this.lPid, 0);
+		_os.Write(this.lPid, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
-		this.lPid = (long) _is.Read(this.lPid, 0, false);
+		this.lPid = _is.Read(this.lPid, 0, false);
 	}
 }
 }

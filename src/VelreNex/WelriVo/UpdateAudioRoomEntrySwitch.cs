@@ -13,13 +13,13 @@ internal class UpdateAudioRoomEntrySwitch : JceStruct
 	/// </summary>
 	public override void WriteTo(JceOutputStream _os)
 	{
-		_os.Write((bool) this.bShow, 0);
+		_os.Write(this.bShow, 0);
 	}
 
 	public override void ReadFrom(JceInputStream _is)
 	{
 		// A missing tag leaves bShow at false on a new instance.
-		this.bShow = (bool) _is.Read(this.bShow, 0, false);
+		this.bShow = _is.Read(this.bShow, 0, false);
 	}
 	///<remarks>
 	///[

@@ -28,17 +28,17 @@ public long lRoomPid
 /// Tags 0 to 2 follow declaration order.
 /// </summary>
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((long) this.lRoomPid, 0);
-	_os.Write((int) this.iLiving, 1);
-	_os.Write((bool) this.bEnter, 2);
+{_os.Write(this.lRoomPid, 0);
+	_os.Write(this.iLiving, 1);
+	_os.Write(this.bEnter, 2);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// Missing tags leave 0, 0 and false.
-	this.lRoomPid = (long) _is.Read(this.lRoomPid, 0, false);
-	this.iLiving = (int) _is.Read(this.iLiving, 1, false);
-	this.bEnter = (bool) _is.Read(this.bEnter, 2, false);
+	this.lRoomPid = _is.Read(this.lRoomPid, 0, false);
+	this.iLiving = _is.Read(this.iLiving, 1, false);
+	this.bEnter = _is.Read(this.bEnter, 2, false);
 }
 }
 }

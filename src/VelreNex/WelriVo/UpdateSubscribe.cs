@@ -20,15 +20,15 @@ public long lPid
 		{get;set;}
 
 public override void WriteTo(JceOutputStream _os)
-{_os.Write((long) this.lPid,0);
-	_os.Write((bool) this.bSubscribed, 1);
+{_os.Write(this.lPid,0);
+	_os.Write(this.bSubscribed, 1);
 }
 
 public override void ReadFrom(JceInputStream _is)
 {
 	// Absent tags leave both fields at their current values.
-	this.lPid = (long) _is.Read(this.lPid, 0, false);
-	this.bSubscribed = (bool) _is.Read(this.bSubscribed, 1, false);
+	this.lPid = _is.Read(this.lPid, 0, false);
+	this.bSubscribed = _is.Read(this.bSubscribed, 1, false);
 }
 }
 }

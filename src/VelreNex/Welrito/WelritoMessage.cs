@@ -43,14 +43,14 @@ namespace VelreNex.Welrito
         {
             this.sEvent = _is.Read(this.sEvent, 0, false);
             this.sDesc = _is.Read(this.sDesc, 1, false);
-            this.vEventParams = (System.Collections.Generic.List<Tuple<string, string>>)_is.Read((System.Collections.Generic.List<Tuple<string, string>>)this.vEventParams, 2, false);
+            this.vEventParams = (System.Collections.Generic.List<Tuple<string, string>>)_is.Read(this.vEventParams, 2, false);
         }
 
         public override void WriteTo(JceOutputStream _os)
         {
             _os.Write(this.sEvent, 0, false);
             _os.Write(this.sDesc, 1, false);
-            _os.Write((object)this.vEventParams, 2);
+            _os.Write(this.vEventParams, 2);
         }
     }
     /// <summary>
@@ -66,7 +66,7 @@ namespace VelreNex.Welrito
         public override void ReadFrom(JceInputStream _is)
         {
             this.iMsgType = _is.Read(this.iMsgType, 0, false);
-            this.vData = (System.Collections.Generic.List<byte>)_is.Read((System.Collections.Generic.List<byte>)this.vData, 1, false);
+            this.vData = (System.Collections.Generic.List<byte>)_is.Read(this.vData, 1, false);
         }
 
         public override void WriteTo(JceOutputStream _os)

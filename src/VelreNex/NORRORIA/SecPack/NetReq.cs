@@ -19,8 +19,8 @@ namespace VelreNex.NORRORIA.SecPack
 
         public override void ReadFrom(Wup.Jce.JceInputStream _is)
         {
-            this.iReqId = (int)_is.Read(this.iReqId, 0, false);
-            this.iReqMode = (int)_is.Read(this.iReqMode, 1, false);
+            this.iReqId = _is.Read(this.iReqId, 0, false);
+            this.iReqMode = _is.Read(this.iReqMode, 1, false);
             this.vData = (List<System.Byte>)_is.Read(this.vData, 2, false);
         }
 

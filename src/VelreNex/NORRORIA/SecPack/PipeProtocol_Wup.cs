@@ -858,7 +858,7 @@ namespace VelreNex.DraroRia.ToAnchor {
 		/// The backing fields start at 0 and empty strings, so a fresh instance never holds null
 		/// strings, and absent tags keep these values.
 		/// </summary>
-		private long _lUid = (long)(0);
+		private long _lUid = 0;
 		private string _sNick = "";
 		private string _sStream = "";
 
