@@ -50,10 +50,9 @@ namespace FXPipeWrapper
                     {
                         // The cache is never cleared after the flush, so the buffered copies stay
                         // in memory.
-                        var vTemp = vMessageCache;
-                        foreach (var bufBytse in vTemp)
+                        foreach (var dataArgs in vMessageCache)
                         {
-                            byte[] sendBytes = bufBytse.byteBuf;
+                            byte[] sendBytes = dataArgs.byteBuf;
                             m_clientStream?.PushMessage(ref sendBytes);
                         }
                         // The flag is set after the flush and under the lock, so a PushMessage

@@ -280,11 +280,10 @@ namespace QuaviNia
         {
             try
             {
-                JceInputStream jceIn = new JceInputStream(bytes);
                 WSPushMessage push = new WSPushMessage();
                 push.iUri = uri;
                 // The push payload is forwarded as raw bytes, without being decoded.
-                push.sMsg = bytes.ToArray().ToList();
+                push.sMsg = bytes.ToList();
                 push.lMsgId = msgId;
                 ToSendClient(push, PrimaryPackType.kSecPackTypeMars);
             }

@@ -23,14 +23,12 @@ namespace VelreNex.Applet
 
         /// <summary>
         /// Both tags are required on read. A stream missing either one makes the read fail instead
-        /// of producing a zero handle, and the local defaults only supply the int type.
+        /// of producing a zero handle, and the 0 passed in only selects the int read.
         /// </summary>
         public override void ReadFrom(JceInputStream _is)
         {
-            int defaultValue_mainWindow = 0;
-            int defaultValue_topWindow = 0;
-            this.mainWindow = new IntPtr(_is.Read(defaultValue_mainWindow, 0, true));
-            this.topWindow = new IntPtr(_is.Read(defaultValue_topWindow, 1, true));
+            this.mainWindow = new IntPtr(_is.Read(0, 0, true));
+            this.topWindow = new IntPtr(_is.Read(0, 1, true));
         }
     }
     /// <summary>
@@ -276,8 +274,7 @@ namespace VelreNex.Applet
         public override void ReadFrom(JceInputStream _is)
         {
             this.extUuid = _is.Read(this.extUuid, 0, false);
-            int defaultValue_ownerWindow = 0;
-            this.ownerWindow = new IntPtr(_is.Read(defaultValue_ownerWindow, 1, true));
+            this.ownerWindow = new IntPtr(_is.Read(0, 1, true));
         }
     }
     /// <summary>

@@ -19,10 +19,9 @@ public class OpenExtraDiyButton : JceStruct
 	public override void ReadFrom(JceInputStream _is)
 	{
 		this.iDiyId = _is.Read(this.iDiyId, 0, false);
-		int tempOwnerWindow = 0;
 		// Tag 1 is read as required, unlike the other fields, so the read fails when the handle is
 		// absent.
-		this.ownerWindow = new IntPtr(_is.Read(tempOwnerWindow, 1, true));
+		this.ownerWindow = new IntPtr(_is.Read(0, 1, true));
 	}
 
 	public int iDiyId
