@@ -33,10 +33,10 @@ namespace FXPipeWrapper
             {
                 try
                 {
-                    HandShackeClientWrapper handShack = new HandShackeClientWrapper();
+                    HandShakeClientWrapper handShake = new HandShakeClientWrapper();
                     // This returns an empty string if the handshake fails. The data pipe connect
                     // below then fails and raises ClientDisconnected.
-                    string pipeNextName = handShack.CreateClientAndConnect(m_pipeName);
+                    string pipeNextName = handShake.CreateClientAndConnect(m_pipeName);
                     //创建数据管道
                     DataClientStream clientStream = new DataClientStream(pipeNextName);
                     clientStream.EventConnected += ClientStream_EventConnected;

@@ -30,7 +30,7 @@ namespace FXPipeWrapper
                 {
                     while (true)
                     {
-                        HandShackeServerWrapper serverWrapper = new HandShackeServerWrapper();
+                        HandShakeServerWrapper serverWrapper = new HandShakeServerWrapper();
                         // This blocks until a client connects to the handshake pipe. It returns
                         // the data pipe name sent to that client, or an empty string on failure.
                         string sNextPipe = serverWrapper.CreateServerAndWaitConnect(m_sPipeName);

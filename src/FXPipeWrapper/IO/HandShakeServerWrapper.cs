@@ -8,7 +8,7 @@ namespace FXPipeWrapper.IO
     //管道握手类  返回新创建的管道名称
     //创建一个信道 传输数据管道名称
     //包协议头  数据头+数据体
-    public class HandShackeServerWrapper
+    public class HandShakeServerWrapper
     {
         /// <summary>
         /// This is static so ids stay unique across wrapper instances within the process. It is

@@ -5,7 +5,7 @@ using System.Text;
 namespace FXPipeWrapper.IO
 {
     //创建客户端 询问数据管道名称
-    class HandShackeClientWrapper
+    class HandShakeClientWrapper
     {
         /// <summary>
         /// Client side of the handshake. It reads one length-prefixed string naming the data pipe,
