@@ -87,17 +87,17 @@ namespace QuaviNia.Utility
         }
 
         /// <summary>
-        /// iSatck counts frames up from Log itself: 0 is Log and 1 its caller, so the default 2
+        /// iStack counts frames up from Log itself: 0 is Log and 1 its caller, so the default 2
         /// names the caller's caller.
         /// </summary>
-        public static void Log(string sModel, string sLog, int iSatck = 2)
+        public static void Log(string sModel, string sLog, int iStack = 2)
         {
             try
             {
                 string sTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss-fff");
                 // If the frame has no method or declaring type, the exception is caught and the
                 // line is dropped.
-                MethodBase method = new StackFrame(iSatck).GetMethod();
+                MethodBase method = new StackFrame(iStack).GetMethod();
                 string sClass = method.DeclaringType.FullName;
                 string sMethod = method.Name;
                 string sLine = string.Format("{0}  [{1}]  [Info]  {2}::{3}  {4}", sTime, iProcessId, sClass, sMethod, sLog);
@@ -112,12 +112,12 @@ namespace QuaviNia.Utility
             }
         }
 
-        public static void Error(string sModel, string sLog, int iSatck = 2)
+        public static void Error(string sModel, string sLog, int iStack = 2)
         {
             try
             {
                 string sTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss-fff");
-                MethodBase method = new StackFrame(iSatck).GetMethod();
+                MethodBase method = new StackFrame(iStack).GetMethod();
                 string sClass = method.DeclaringType.FullName;
                 string sMethod = method.Name;
                 string sLine = string.Format("{0}  [{1}]  [Error]  {2}::{3}  {4}", sTime, iProcessId, sClass, sMethod, sLog);
@@ -135,13 +135,13 @@ namespace QuaviNia.Utility
         /// The default depth 1 names the direct caller. This line carries the thread id where the
         /// other methods use the process id.
         /// </summary>
-        public static void PerformanceLog(string sLog, int iSatck = 1)
+        public static void PerformanceLog(string sLog, int iStack = 1)
         {
             try
             {
                 int iThreadId = Thread.CurrentThread.ManagedThreadId;
                 string sTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss-fff");
-                MethodBase method = new StackFrame(iSatck).GetMethod();
+                MethodBase method = new StackFrame(iStack).GetMethod();
                 string sClass = method.DeclaringType.FullName;
                 string sMethod = method.Name;
                 string sLine = string.Format("{0}  [{1}]  [Info]  {2}::{3}  {4}", sTime, iThreadId, sClass, sMethod, sLog);
