@@ -225,9 +225,9 @@ namespace QuaviNia
                         try
                         {
                             UniPacket rspPack = null;
-                            // A timeout of -1 waits indefinitely. The loop never exits, and the
+                            // The wait has no timeout. The loop never exits, and the
                             // background flag lets the process end anyway.
-                            if (m_rspPackItems.TryTake(out rspPack, -1))
+                            if (m_rspPackItems.TryTake(out rspPack, Timeout.Infinite))
                             {
                                 NetReq netReq = null;
                                 lock (m_mapReqs)

@@ -74,7 +74,7 @@ namespace FXPipeWrapper.IO
                             // This blocks until an item arrives. The null queued by the reader on
                             // disconnect wakes this thread so it can see m_bPipeRunning is false
                             // and exit.
-                            if (m_sendDataArgs.TryTake(out DataArgs data, -1) && m_bPipeConnected)
+                            if (m_sendDataArgs.TryTake(out DataArgs data, Timeout.Infinite) && m_bPipeConnected)
                             {
                                 if (data != null)
                                 {
@@ -110,7 +110,7 @@ namespace FXPipeWrapper.IO
                             // This blocks without a timeout. After a disconnect the reader
                             // completes the queue, so frames already read are still raised and
                             // TryTake then returns false.
-                            if (m_recvDataArgs.TryTake(out DataArgs data, -1))
+                            if (m_recvDataArgs.TryTake(out DataArgs data, Timeout.Infinite))
                             {
                                 if (data != null)
                                 {

@@ -64,7 +64,7 @@ namespace FXPipeWrapper.IO
                     {
                         // The reader completes the queue on disconnect, so frames already read
                         // are still raised and the loop then ends.
-                        if (m_recvDataArgs.TryTake(out DataArgs data, -1) && data !=null)
+                        if (m_recvDataArgs.TryTake(out DataArgs data, Timeout.Infinite) && data !=null)
                         {
                             EventMessage?.Invoke(this, data);
                         }
@@ -152,7 +152,7 @@ namespace FXPipeWrapper.IO
                 {
                     try
                     {
-                        if (m_sendDataArgs.TryTake(out DataArgs data, -1) && m_bPipeConnected)
+                        if (m_sendDataArgs.TryTake(out DataArgs data, Timeout.Infinite) && m_bPipeConnected)
                         {
                             if (data != null)
                             {

@@ -158,7 +158,7 @@ namespace QuaviNia.Utility
                 LogItemStruct item = null;
                 // Blocks until a line arrives. TryTake returns false only after adding is
                 // completed and the queue is empty.
-                while (m_vLogBlocks.TryTake(out item, -1))
+                while (m_vLogBlocks.TryTake(out item, Timeout.Infinite))
                 {
                     try
                     {
