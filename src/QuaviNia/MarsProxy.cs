@@ -136,13 +136,13 @@ namespace QuaviNia
                     }
                     else if (primary.sSecPck == typeof(NetRegGroup).ToString())
                     {
-                        NetRegGroup netPid = WupHelper.ByteToResp<NetRegGroup>(primary.vData.ToArray());
-                        m_signalImpl.RegistGroup(netPid.sGroup, netPid.bReg);
+                        NetRegGroup netGroup = WupHelper.ByteToResp<NetRegGroup>(primary.vData.ToArray());
+                        m_signalImpl.RegistGroup(netGroup.sGroup, netGroup.bReg);
                     }
                     else if(primary.sSecPck == typeof(SetUserVerifyTokenReq).ToString())
                     {
-                        SetUserVerifyTokenReq netReq = WupHelper.ByteToResp<SetUserVerifyTokenReq>(primary.vData.ToArray());
-                        m_signalImpl.SetVerifyToken(netReq.lUid, netReq.iTokenType, netReq.sToken);
+                        SetUserVerifyTokenReq tokenReq = WupHelper.ByteToResp<SetUserVerifyTokenReq>(primary.vData.ToArray());
+                        m_signalImpl.SetVerifyToken(tokenReq.lUid, tokenReq.iTokenType, tokenReq.sToken);
                     }
                 }
             }
@@ -204,10 +204,10 @@ namespace QuaviNia
                     sSecPck = jce.GetType().ToString(),
                     vData = WupHelper.RespToBytes<JceStruct>(jce).ToList()
                 };
-                byte[] sByte = WupHelper.RespToBytes<PrimaryProtocol>(primary);
+                byte[] vBytes = WupHelper.RespToBytes<PrimaryProtocol>(primary);
                 // Before the pipe exists m_clientPipe is null, and the message is silently
                 // dropped.
-                m_clientPipe?.PushMessage(ref sByte);
+                m_clientPipe?.PushMessage(ref vBytes);
             }
             catch
             {

@@ -11,19 +11,19 @@ namespace FXPipeWrapper.IO
         /// Client side of the handshake. It reads one length-prefixed string naming the data pipe,
         /// then closes.
         /// </summary>
-        NamedPipeClientStream m_dataClientStream = null;
+        NamedPipeClientStream m_handShakeStream = null;
         byte[] m_bufBytes = new byte[512];
         public string CreateClientAndConnect(string sPipe)
         {
             try
             {
                 // The handshake pipe is always on the local machine.
-                m_dataClientStream = new NamedPipeClientStream(".", sPipe, PipeDirection.InOut,PipeOptions.WriteThrough | PipeOptions.Asynchronous);
-                m_dataClientStream.Connect();
+                m_handShakeStream = new NamedPipeClientStream(".", sPipe, PipeDirection.InOut,PipeOptions.WriteThrough | PipeOptions.Asynchronous);
+                m_handShakeStream.Connect();
                 //读取服务端发送过来的间段管道名称
 
                 string strData = ReadString();
-                m_dataClientStream.Close();
+                m_handShakeStream.Close();
                 return strData;
             }
             catch { }
@@ -34,7 +34,7 @@ namespace FXPipeWrapper.IO
             try
             {
                 // Any failure returns an empty string rather than throwing.
-                if (m_dataClientStream.Read(m_bufBytes, 0, sizeof(Int32)) != sizeof(Int32)) //代表数据已经读取完毕
+                if (m_handShakeStream.Read(m_bufBytes, 0, sizeof(Int32)) != sizeof(Int32)) //代表数据已经读取完毕
                 {
                     return "";
                 }
@@ -48,7 +48,7 @@ namespace FXPipeWrapper.IO
                 // This loops over partial reads until the whole name has arrived.
                 while (iTotal < length - sizeof(Int32))
                 {
-                    Int32 iRead = m_dataClientStream.Read(m_bufBytes, sizeof(Int32) + iTotal, length - iTotal - sizeof(Int32));
+                    Int32 iRead = m_handShakeStream.Read(m_bufBytes, sizeof(Int32) + iTotal, length - iTotal - sizeof(Int32));
                     if (iRead <= 0)
                     {
                         return "";
